@@ -36,9 +36,14 @@ namespace AssistLy
             }
             ucBoss boss = new ucBoss(bossBoard);
             flp_BossContainer.Controls.Add(boss);
-            // This is set after Add, so Count already includes the new control: in an empty panel
-            // the first one gets id 8.
-            boss.BossId = 7 + flp_BossContainer.Controls.Count;
+            // The lowest id from 8 not held by another row, so a gap left by ReadLocalData is filled
+            // and no loaded slot is shared: in an empty panel the first one gets id 8.
+            int bossId = 8;
+            while (this.LstBoss.Exists(item => item.BossId == bossId))
+            {
+                bossId++;
+            }
+            boss.BossId = bossId;
         }
 
         public List<ucBoss> LstBoss

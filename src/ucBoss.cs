@@ -209,7 +209,7 @@ namespace AssistLy
                 this.bossBoard.RemoveControls(this.lblTimeInfo);
 
                 //重置用户控件
-                this.btn_StopTime.PerformClick();
+                this.btn_StopTime_Click(this.btn_StopTime, EventArgs.Empty);
             }
         } 
         #endregion
@@ -219,7 +219,7 @@ namespace AssistLy
         private void btn_StopTime_Click(object sender, EventArgs e)
         {
             // Both timers stop before the label is removed, so no tick touches it afterwards.
-            // tmr_Tick also ends here through PerformClick.
+            // tmr_Tick also ends here by calling this handler, even while the panel is hidden.
             this.tmRun.Enabled = this.tmHidden.Enabled = false;
 
             //确保该Boss已经从显示面板移除

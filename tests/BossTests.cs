@@ -70,15 +70,15 @@ namespace AssistLy.Tests
         }
 
         [Fact]
-        public void J3_AddedRowsTakeIdSevenPlusRowCount()
+        public void J3_AddedRowsTakeLowestFreeIdFromEight()
         {
-            TestEnv.UseIni("[Boss提醒信息]\nBoss8=火龙,30\n");
+            TestEnv.UseIni("[Boss提醒信息]\nBoss8=火龙,30\nBoss10=黑龙,2\n");
             using (var board = new frmBossTimeBoard())
             using (var panel = ShowPanel(board))
             {
                 AddRow(panel, "", 1);
                 AddRow(panel, "", 1);
-                Assert.Equal(new[] { 8, 9, 10 }, panel.LstBoss.Select(r => r.BossId));
+                Assert.Equal(new[] { 8, 10, 9, 11 }, panel.LstBoss.Select(r => r.BossId));
             }
         }
 
@@ -132,6 +132,7 @@ namespace AssistLy.Tests
                 Assert.Equal(Color.Cyan, label.ForeColor);
                 Ticks(row, "tmr_Tick", 27);
                 Assert.True(board.IsContains(label));
+                panel.Hide();
                 Ticks(row, "tmr_Tick", 1);
                 Assert.False(board.IsContains(label));
                 Assert.False(TestEnv.Get<System.Windows.Forms.Timer>(row, "tmHidden").Enabled);
