@@ -264,7 +264,7 @@ namespace AssistLy
         /// <returns></returns>
         public static int AutoSkill3SplitValue()
         {
-            return commonInt32ReadValue("自动技能设置", "自动技能3间隔", 5); ;
+            return commonInt32ReadValue("自动技能设置", "自动技能3间隔", 5);
         }
         /// <summary>
         /// 自动技能3间隔值
@@ -310,7 +310,7 @@ namespace AssistLy
         /// <returns></returns>
         public static int AutoSkill4SplitValue()
         {
-            return commonInt32ReadValue("自动技能设置", "自动技能4间隔", 5); ;
+            return commonInt32ReadValue("自动技能设置", "自动技能4间隔", 5);
         }
         /// <summary>
         /// 自动技能4间隔值
@@ -356,7 +356,7 @@ namespace AssistLy
         /// <returns></returns>
         public static int AutoSkill5SplitValue()
         {
-            return commonInt32ReadValue("自动技能设置", "自动技能5间隔", 5); ;
+            return commonInt32ReadValue("自动技能设置", "自动技能5间隔", 5);
         }
         /// <summary>
         /// 自动技能5间隔值
@@ -403,7 +403,7 @@ namespace AssistLy
         public static int AutoSkill6SplitValue()
         {
             // The default here is 6, not the 5 used by most slots.
-            return commonInt32ReadValue("自动技能设置", "自动技能6间隔", 6); ;
+            return commonInt32ReadValue("自动技能设置", "自动技能6间隔", 6);
         }
         /// <summary>
         /// 自动技能6间隔值
