@@ -48,11 +48,11 @@ namespace AssistLy
             //注册计时器，确保正常运行
             if (this.tmRun != null)
             {
-                this.tmRun.Tick += new EventHandler(this.tm_Tick);
+                this.tmRun.Tick += new EventHandler(this.tmRun_Tick);
             }
             // One tick per second, so the 30-second tsHidden gives 30 flash ticks.
             this.tmHidden.Interval = 1000;
-            this.tmHidden.Tick += new EventHandler(this.tmr_Tick);
+            this.tmHidden.Tick += new EventHandler(this.tmHidden_Tick);
         } 
         #endregion
 
@@ -95,7 +95,7 @@ namespace AssistLy
         #region 开始计时
         private void btn_BeginTime_Click(object sender, EventArgs e)
         {
-            // One-second ticks, so each tm_Tick subtracts exactly one second from tsRun.
+            // One-second ticks, so each tmRun_Tick subtracts exactly one second from tsRun.
             tmRun.Interval = 1000;
 
             //判断是否有boss名称
@@ -131,7 +131,7 @@ namespace AssistLy
         #endregion
 
         #region 刷新后显示
-        private void tm_Tick(object sender, EventArgs e)
+        private void tmRun_Tick(object sender, EventArgs e)
         {
             //递减1秒
             tsRun = tsRun.Subtract(new TimeSpan(0, 0, 1));
@@ -184,7 +184,7 @@ namespace AssistLy
         #endregion
 
         #region 面板显示倒计时结束，删除面板
-        private void tmr_Tick(object sender, EventArgs e)
+        private void tmHidden_Tick(object sender, EventArgs e)
         {
             this.tsHidden = this.tsHidden.Subtract(new TimeSpan(0, 0, 1));
 
@@ -219,7 +219,7 @@ namespace AssistLy
         private void btn_StopTime_Click(object sender, EventArgs e)
         {
             // Both timers stop before the label is removed, so no tick touches it afterwards.
-            // tmr_Tick also ends here by calling this handler, even while the panel is hidden.
+            // tmHidden_Tick also ends here by calling this handler, even while the panel is hidden.
             this.tmRun.Enabled = this.tmHidden.Enabled = false;
 
             //确保该Boss已经从显示面板移除

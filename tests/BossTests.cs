@@ -106,34 +106,34 @@ namespace AssistLy.Tests
                 AssertLocked(row, true);
                 var label = TestEnv.Get<Label>(row, "lblTimeInfo");
 
-                Ticks(row, "tm_Tick", 59);
+                Ticks(row, "tmRun_Tick", 59);
                 Assert.Equal("3", TestEnv.Get<Label>(row, "lbl_RemainTime").Text);
                 Assert.False(board.IsContains(label));
                 Assert.Equal(Color.Black, label.ForeColor);
 
-                Ticks(row, "tm_Tick", 1);
+                Ticks(row, "tmRun_Tick", 1);
                 Assert.True(board.IsContains(label));
                 Assert.Equal("距Boss[火龙]到期还有[180]秒", label.Text);
                 Assert.Equal(Color.Blue, label.ForeColor);
 
-                Ticks(row, "tm_Tick", 119);
+                Ticks(row, "tmRun_Tick", 119);
                 Assert.Equal(Color.Blue, label.ForeColor);
-                Ticks(row, "tm_Tick", 1);
+                Ticks(row, "tmRun_Tick", 1);
                 Assert.Equal(Color.Red, label.ForeColor);
 
-                Ticks(row, "tm_Tick", 60);
+                Ticks(row, "tmRun_Tick", 60);
                 Assert.Equal("[注意]Boss[火龙]已经刷新完毕", label.Text);
                 Assert.False(TestEnv.Get<System.Windows.Forms.Timer>(row, "tmRun").Enabled);
                 Assert.True(TestEnv.Get<System.Windows.Forms.Timer>(row, "tmHidden").Enabled);
 
-                Ticks(row, "tmr_Tick", 1);
+                Ticks(row, "tmHidden_Tick", 1);
                 Assert.Equal(Color.Fuchsia, label.ForeColor);
-                Ticks(row, "tmr_Tick", 1);
+                Ticks(row, "tmHidden_Tick", 1);
                 Assert.Equal(Color.Cyan, label.ForeColor);
-                Ticks(row, "tmr_Tick", 27);
+                Ticks(row, "tmHidden_Tick", 27);
                 Assert.True(board.IsContains(label));
                 panel.Hide();
-                Ticks(row, "tmr_Tick", 1);
+                Ticks(row, "tmHidden_Tick", 1);
                 Assert.False(board.IsContains(label));
                 Assert.False(TestEnv.Get<System.Windows.Forms.Timer>(row, "tmHidden").Enabled);
                 AssertLocked(row, false);
@@ -149,7 +149,7 @@ namespace AssistLy.Tests
             {
                 ucBoss row = AddRow(panel, "火龙", 1);
                 TestEnv.Get<Button>(row, "btn_BeginTime").PerformClick();
-                Ticks(row, "tm_Tick", 1);
+                Ticks(row, "tmRun_Tick", 1);
                 var label = TestEnv.Get<Label>(row, "lblTimeInfo");
                 Assert.True(board.IsContains(label));
 
