@@ -44,7 +44,7 @@ namespace AssistLy.Tests
         }
 
         [Fact]
-        public void J1_StartOpensBoardAndPanel_ClosingBoardEndsProgram()
+        public void StartOpensBoardAndPanel_ClosingBoardEndsProgram()
         {
             TestEnv.UseIni();
             TestEnv.RunProgram((board, panel) =>
@@ -56,7 +56,7 @@ namespace AssistLy.Tests
         }
 
         [Fact]
-        public void J2_LoadsValidSlotsAndSkipsBlankCommaLessAndTwoCommaSlots()
+        public void LoadsValidSlotsAndSkipsBlankCommaLessAndTwoCommaSlots()
         {
             TestEnv.UseIni("[Boss提醒信息]\nBoss8=火龙,30\nBoss9=\nBoss10=坏的\nBoss11=a,b,c\nBoss17=黑龙,2\n");
             using (var board = new frmBossTimeBoard())
@@ -70,7 +70,7 @@ namespace AssistLy.Tests
         }
 
         [Fact]
-        public void J3_AddedRowsTakeLowestFreeIdFromEight()
+        public void AddedRowsTakeLowestFreeIdFromEight()
         {
             TestEnv.UseIni("[Boss提醒信息]\nBoss8=火龙,30\nBoss10=黑龙,2\n");
             using (var board = new frmBossTimeBoard())
@@ -83,7 +83,7 @@ namespace AssistLy.Tests
         }
 
         [Fact]
-        public void J4_NameRefusesCommaOnly()
+        public void NameRefusesCommaOnly()
         {
             var row = new ucBoss(new frmBossTimeBoard());
             var comma = new KeyPressEventArgs(',');
@@ -95,7 +95,7 @@ namespace AssistLy.Tests
         }
 
         [Fact]
-        public void J5_J6_CountdownLocksRowAndShowsLabelOnBoardInColourBands_ThenFlashesAndLeaves()
+        public void CountdownLocksRowAndShowsLabelOnBoardInColourBands_ThenFlashesAndLeaves()
         {
             TestEnv.UseIni();
             using (var board = new frmBossTimeBoard())
@@ -141,7 +141,7 @@ namespace AssistLy.Tests
         }
 
         [Fact]
-        public void J7_StopTakesLabelOffBoardAndUnlocks()
+        public void StopTakesLabelOffBoardAndUnlocks()
         {
             TestEnv.UseIni();
             using (var board = new frmBossTimeBoard())
@@ -161,7 +161,7 @@ namespace AssistLy.Tests
         }
 
         [Fact]
-        public void J8_ClosingPanelHidesIt_DoubleClickOnBoardShowsSamePanel()
+        public void ClosingPanelHidesIt_DoubleClickOnBoardShowsSamePanel()
         {
             TestEnv.UseIni("[Boss提醒信息]\nBoss8=火龙,30\n");
             TestEnv.RunProgram((board, panel) =>
@@ -177,7 +177,7 @@ namespace AssistLy.Tests
         }
 
         [Fact]
-        public void J9_ProgramEndSavesRowsThatTheNextStartLoads()
+        public void ProgramEndSavesRowsThatTheNextStartLoads()
         {
             string ini = TestEnv.UseIni();
             TestEnv.RunProgram((board, panel) => panel.Invoke((MethodInvoker)(() =>

@@ -18,7 +18,7 @@ namespace AssistLy.Tests
         }
 
         [Fact]
-        public void J10_SkillSlotsRoundTripAndReadDefaults()
+        public void SkillSlotsRoundTripAndReadDefaults()
         {
             TestEnv.UseIni();
             for (int slot = 1; slot <= 9; slot++)
@@ -42,7 +42,7 @@ namespace AssistLy.Tests
         }
 
         [Fact]
-        public void J10_UnparsableFlagReadsFalseAndUnparsableIntervalZero()
+        public void UnparsableFlagReadsFalseAndUnparsableIntervalZero()
         {
             TestEnv.UseIni("[自动技能设置]\n自动技能6开启=yes\n自动技能6间隔=abc\n");
             Assert.False(IniHelper.IsCheckedAutoSkill6Value());
@@ -50,7 +50,7 @@ namespace AssistLy.Tests
         }
 
         [Fact]
-        public void J11_MultiValueWriteStoresEachKey_CountMismatchThrowsBeforeWriting()
+        public void MultiValueWriteStoresEachKey_CountMismatchThrowsBeforeWriting()
         {
             string ini = TestEnv.UseIni();
             Assert.Throws<ArgumentException>(() =>
@@ -63,7 +63,7 @@ namespace AssistLy.Tests
         }
 
         [Fact]
-        public void J12_LoopDoWorkRunsWorkOnEverySpansLastTick_StopWorkStops()
+        public void LoopDoWorkRunsWorkOnEverySpansLastTick_StopWorkStops()
         {
             var helper = new TimeHelper();
             int runs = 0;
@@ -84,7 +84,7 @@ namespace AssistLy.Tests
         }
 
         [Fact]
-        public void J13_OsVersionIsNoneOnLinux()
+        public void OsVersionIsNoneOnLinux()
         {
             Assert.Equal(OsType.none, SysHelper.GetOsVersion());
         }
