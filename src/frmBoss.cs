@@ -38,8 +38,9 @@ namespace AssistLy
             flp_BossContainer.Controls.Add(boss);
             // The lowest id from 8 not held by another row, so a gap left by ReadLocalData is filled
             // and no loaded slot is shared: in an empty panel the first one gets id 8.
+            List<ucBoss> rows = this.LstBoss;
             int bossId = 8;
-            while (this.LstBoss.Exists(item => item.BossId == bossId))
+            while (rows.Exists(item => item.BossId == bossId))
             {
                 bossId++;
             }
